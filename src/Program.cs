@@ -9,7 +9,7 @@ namespace FixDate {
 
                 Process CMDProcess = new Process();
                 string curAppPath = System.AppDomain.CurrentDomain.BaseDirectory;
-                string workingDirectorypath = String.Format(curAppPath);
+                string workingDirectorypath = curAppPath;
                 CMDProcess.StartInfo.UseShellExecute = true;
                 CMDProcess.StartInfo.WorkingDirectory = workingDirectorypath;
                 // With UseShellExecute true, the working directory is where this relative script

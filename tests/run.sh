@@ -8,6 +8,9 @@ check() { if eval "$2"; then pass=$((pass+1)); else fail=$((fail+1)); echo "FAIL
 
 check "runs FixDate.bat from its install folder" \
   'PATH="$root/stubs:$PATH" "$dotnet" "$out/FixDate.dll" | grep -q "w32tm /resync"'
+cp -r "$out" "a{b}"
+check "runs from a folder with a brace in its path" \
+  'PATH="$root/stubs:$PATH" "$dotnet" "a{b}/FixDate.dll" | grep -q "w32tm /resync"'
 
 cp -r "$out" copy && printf '#!/bin/sh\nsleep 1; touch done\n' > copy/FixDate.bat && chmod +x copy/FixDate.bat
 check "waits for the script" '"$dotnet" copy/FixDate.dll && test -f copy/done'
