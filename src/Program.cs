@@ -9,9 +9,8 @@ namespace FixDate {
 
                 Process CMDProcess = new Process();
                 string curAppPath = System.AppDomain.CurrentDomain.BaseDirectory;
-                string workingDirectorypath = curAppPath;
                 CMDProcess.StartInfo.UseShellExecute = true;
-                CMDProcess.StartInfo.WorkingDirectory = workingDirectorypath;
+                CMDProcess.StartInfo.WorkingDirectory = curAppPath;
                 // With UseShellExecute true, the working directory is where this relative script
                 // name is looked up, so the batch file must sit in the install folder.
                 CMDProcess.StartInfo.FileName = @"FixDate.bat";
