@@ -25,7 +25,7 @@ namespace FixDate {
             }
             catch (Exception commandException) {
                 // Catches start failures too, such as a missing script file.
-                Console.WriteLine("Exception Occurred :{0},{1}", commandException.Message, commandException.StackTrace.ToString());
+                Console.WriteLine("Exception Occurred :{0},{1}", commandException.Message, commandException.StackTrace);
             }
         }
     }
